@@ -30,7 +30,7 @@ public class Femboy : SimpleCard
                         positive = false,
                         stat = "Damage",
                         amount = "-50%",
-                        simepleAmount = SimpleAmount.Lower
+                        simepleAmount = SimpleAmount.lower
 
                     },
                     new CardInfoStat

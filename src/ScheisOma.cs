@@ -52,14 +52,14 @@ public class ScheisOma : SimpleCard
                         positive = true,
                         stat = "Attack Speed",
                         amount = "-70%",
-                        simepleAmount = SimpleAmount.Lower
+                        simepleAmount = SimpleAmount.lower
                     },
                     new CardInfoStat
                     {
                         positive = true,
                         stat = "Health",
                         amount = "-60%",
-                        simepleAmount = SimpleAmount.Lower
+                        simepleAmount = SimpleAmount.lower
                     }
                 }
             };

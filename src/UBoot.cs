@@ -54,7 +54,7 @@ public class UBoot : SimpleCard
                     positive = true,
                     stat = "Ammunition",
                     amount = "+20",
-                    simepleAmount = CardInfoStat.SimpleAmount.aHugeAmount,
+                    simepleAmount = CardInfoStat.SimpleAmount.aHugeAmountOf,
                 },
             };
             return c;

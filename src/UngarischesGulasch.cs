@@ -23,14 +23,14 @@ public class UngarischesGulasch : SimpleCard
                     positive = true,
                     stat = "Health",
                     amount = "+89%",
-                    simepleAmount = CardInfoStat.SimpleAmount.aLittleBit,
+                    simepleAmount = CardInfoStat.SimpleAmount.aLittleBitOf,
                 },
                 new CardInfoStat
                 {
                     positive = true,
                     stat = "Damage",
                     amount = "+70%",
-                    simepleAmount = CardInfoStat.SimpleAmount.aLittleBit,
+                    simepleAmount = CardInfoStat.SimpleAmount.aLittleBitOf,
                 },
                 new CardInfoStat
                 {

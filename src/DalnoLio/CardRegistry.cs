@@ -4,10 +4,6 @@ using BepInEx;
 using UnboundLib;
 using UnboundLib.Cards;
 using UnityEngine;
-using UnboundLib.Networking;
-using UnboundLib.GameModes;
-using UnityEngine.Jobs;
-using BepInEx.Configuration;
 using HarmonyLib;
 
 namespace DalnoLio
