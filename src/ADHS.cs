@@ -70,9 +70,9 @@ public class ADHS : SimpleCard
             { "bulletSpeed", (val) => gun.projectileSpeed = val },
         };
 
-        // Reload gets -2 while the card text says -300%; only the number passed here reaches the
-        // gun.
-        stats["reload"](-2f);
+        // The card text's -300% reload is read as the inverse of +300%: a quarter of the reload
+        // time. Only the number passed here reaches the gun.
+        stats["reload"](1f / 4f);
         stats["bounces"](20f);
         // Bullet speed is set to 3, which the card text shows as +200%.
         stats["bulletSpeed"](3f);

@@ -81,8 +81,8 @@ public class Femboy : SimpleCard
         // Damage and health are both set to 0.5, shown on the card as -50% each.
         stats["damage"](0.5f);
         stats["health"](0.5f);
-        // Reload gets -2 here too; the card text calls it -300%.
-        stats["reload"](-2f);
+        // Reload gets a quarter here too, the inverse of +300%; the card text calls it -300%.
+        stats["reload"](1f / 4f);
         // Ammo is cast to int, so 25f becomes exactly 25.
         stats["ammo"](25f);
     }

@@ -26,7 +26,7 @@ public class Glasfaser : SimpleCard
                     new CardInfoStat
                     {
                         // The card shows reload +150% and bullet speed -400%; the numbers passed
-                        // in SetupCard are 2.5 and -3.
+                        // in SetupCard are 2.5 and 1 / 5.
                         positive = false,
                         stat = "Reload Time",
                         amount = "+150%",
@@ -42,7 +42,7 @@ public class Glasfaser : SimpleCard
                     },
                     new CardInfoStat
                     {
-                        positive = true,
+                        positive = false,
                         stat = "Bullet Speed",
                         amount = "-400%",
                         simepleAmount = SimpleAmount.aLotLower
@@ -73,7 +73,7 @@ public class Glasfaser : SimpleCard
         // Reload is set to 2.5, shown as +150%.
         stats["reload"](2.5f);
         stats["damage"](3f);
-        // Bullet speed is set to -3, a negative value the card text shows as -400%.
-        stats["bulletSpeed"](-3f);
+        // Bullet speed is divided by 5, the inverse of +400%, which the card text shows as -400%.
+        stats["bulletSpeed"](1f / 5f);
     }
 }

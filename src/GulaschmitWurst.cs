@@ -26,7 +26,7 @@ public class GulaschmitWurst : SimpleCard
                     new CardInfoStat
                 {
                     // Card text shows +10 projectiles, +250% damage and -140% health; SetupCard
-                    // passes 10, 3.5 and -0.4.
+                    // passes 10, 3.5 and 1 / 2.4.
                     positive = true,
                     stat = "Projectiles",
                     amount = "+10",
@@ -41,7 +41,7 @@ public class GulaschmitWurst : SimpleCard
                 },
                 new CardInfoStat
                 {
-                    positive = true,
+                    positive = false,
                     stat = "Health",
                     amount = "-140%",
                     simepleAmount = SimpleAmount.aLotLower
@@ -71,7 +71,7 @@ public class GulaschmitWurst : SimpleCard
         // Ten projectiles, above the floor of one set by Mathf.Max.
         stats["projectiles"](10f);
         stats["damage"](3.5f);
-        // Health is set to -0.4, a negative value shown on the card as -140%.
-        stats["health"](-0.4f);
+        // Health is divided by 2.4, the inverse of +140%, shown on the card as -140%.
+        stats["health"](1f / 2.4f);
     }
 }

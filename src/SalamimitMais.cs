@@ -65,7 +65,7 @@ public class SalamimitMais : SimpleCard
 
         // Health is set to 4, shown as +300%.
         stats["health"](4f);
-        // Reload is set to -0.1, a negative value shown as -111%.
-        stats["reload"](-0.1f);
+        // Reload is divided by 2.11, the inverse of +111%, shown as -111%.
+        stats["reload"](1f / 2.11f);
     }
 }

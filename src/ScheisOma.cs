@@ -25,8 +25,8 @@ public class ScheisOma : SimpleCard
                 {
                     new CardInfoStat
                     {
-                        // Every line is flagged positive, including the lower health, so all five
-                        // show as benefits.
+                        // Every line but the lower health is flagged positive and shows as a
+                        // benefit.
                         positive = true,
                         stat = "Damage",
                         amount = "+150%",
@@ -56,7 +56,7 @@ public class ScheisOma : SimpleCard
                     },
                     new CardInfoStat
                     {
-                        positive = true,
+                        positive = false,
                         stat = "Health",
                         amount = "-60%",
                         simepleAmount = SimpleAmount.lower

@@ -82,8 +82,9 @@ public class UBoot : SimpleCard
     { "bounces", (float val) => gun.reflects = (int)val },
     { "bulletSpeed", (float val) => gun.projectileSpeed = val }
 };
-        actionDictionary["damage"](-.5f);
-        actionDictionary["health"](-.5f);
+        // -150% is read as the inverse of +150%: damage and health are divided by 2.5.
+        actionDictionary["damage"](1f / 2.5f);
+        actionDictionary["health"](1f / 2.5f);
         actionDictionary["reload"](1.5f);
         // The projectiles entry truncates to int and clamps to at least 1, so 10f gives 10. A
         // value below 1 would still give 1.

@@ -59,7 +59,13 @@ public class CardRegistryTests
             femboy.cardStats.Select(s => $"{s.stat} {s.amount}"));
         Assert.Equal(CardInfoStat.SimpleAmount.lower, femboy.cardStats[0].simepleAmount);
         Gun gun = femboy.gameObject.GetComponent<Gun>();
-        Assert.Equal((0.5f, 0.5f, -2f, 25), (gun.damage, femboy.gameObject.GetComponent<CharacterStatModifiers>().health, gun.reloadTime, gun.ammo));
+        Assert.Equal((0.5f, 0.5f, 0.25f, 25), (gun.damage, femboy.gameObject.GetComponent<CharacterStatModifiers>().health, gun.reloadTime, gun.ammo));
+        foreach (CardInfo card in typeof(DalnoLioPlugin).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(SimpleCard))).Select(CardRegistry.GetCard))
+        {
+            Gun cardGun = card.gameObject.GetComponent<Gun>();
+            Assert.All(new[] { cardGun.damage, cardGun.reloadTime, cardGun.attackSpeed, cardGun.projectileSpeed,
+                card.gameObject.GetComponent<CharacterStatModifiers>().health }, multiplier => Assert.True(multiplier > 0, card.cardName));
+        }
 
         Assert.Equal(RarityUtils.GetRarity("Scarce"), CardRegistry.GetCard<Glasfaser>().rarity);
         Assert.Equal(RarityUtils.GetRarity("Legendary"), CardRegistry.GetCard<Gay>().rarity);
