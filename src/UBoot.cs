@@ -9,7 +9,7 @@ public class UBoot : SimpleCard
     public override CardDetails Details {
         get {
             CardDetails c = new CardDetails();
-            c.Title = $"UBoot";
+            c.Title = "UBoot";
             c.Description = "Deine Leistung sinkt";
             c.ModName = "DalnoLio";
             // Rarity is looked up by name, so "Common" must match a rarity registered with

@@ -8,7 +8,7 @@ public class UngarischesGulasch : SimpleCard
     public override CardDetails Details {
         get {
             CardDetails c = new CardDetails();
-            c.Title = $"Ungarisches Gulasch";
+            c.Title = "Ungarisches Gulasch";
             c.Description = "Das gute";
             c.ModName = "DalnoLio";
             c.Rarity = RarityLib.Utils.RarityUtils.GetRarity("Common");
