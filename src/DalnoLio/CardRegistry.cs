@@ -51,10 +51,10 @@ namespace DalnoLio
             return null;
         }
 
-        public static CardInfo GetCard(Type T)
+        public static CardInfo GetCard(Type type)
         {
 
-            if (storedCardInfo.TryGetValue(T, out CardInfo card))
+            if (storedCardInfo.TryGetValue(type, out CardInfo card))
             {
                 return card;
             }
